@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeBehind="_Default.aspx.cs" Inherits="MixedWebAppSample._Default" %>
 
 <form id="form1" runat="server">
-  <asp:ScriptManager runat="server" ID="ScriptManager1">
+  <asp:ScriptManager runat="server" ID="ScriptManager1" OnResolveScriptReference="ScriptManager1_ResolveScriptReference">
       <Scripts>
           <%--To learn more about bundling scripts in ScriptManager see http://go.microsoft.com/fwlink/?LinkID=301884 --%>
           <%--Framework Scripts--%>

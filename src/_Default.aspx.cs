@@ -22,5 +22,30 @@ namespace MixedWebAppSample
             this.InitializeViewContext();
             
         }
+
+        /// <summary>
+        /// Gives the markup's script names their files, as this host's ScriptManager has no
+        /// ScriptResourceMapping to define them.
+        /// </summary>
+        protected void ScriptManager1_ResolveScriptReference(object sender, ScriptReferenceEventArgs e)
+        {
+            switch (e.Script.Name)
+            {
+                case "MsAjaxBundle":
+                    // The framework script that the ScriptManager already emits, so it loads once.
+                    e.Script.Name = "MicrosoftAjax.js";
+                    e.Script.NotifyScriptLoaded = false;
+                    break;
+                case "jquery":
+                    e.Script.Path = ResolveClientUrl("~/node_modules/jquery/dist/jquery.js");
+                    break;
+                case "bootstrap":
+                    e.Script.Path = ResolveClientUrl("~/node_modules/bootstrap/dist/js/bootstrap.js");
+                    break;
+                case "respond":
+                    e.Script.Path = ResolveClientUrl("~/node_modules/respond.js/dest/respond.src.js");
+                    break;
+            }
+        }
     }
 }
