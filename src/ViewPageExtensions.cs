@@ -87,9 +87,7 @@ namespace MixedWebAppSample
         public ValueProviderResult GetValue(string key)
         {
             ValueProviderResult value;
-            var found = data.TryGetValue(key, out value);
-
-            if (found)
+            if (data.TryGetValue(key, out value))
                 return value;
 
             // A missing key yields null, which MVC treats as no value.
